@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class GuiTextZombie : MonoBehaviour
+{
+	/// <summary>
+	/// These labels use raw screen pixels, without the 1280x800 scaling matrix the menus use.
+	/// </summary>
+	public void OnGUI (){
+		GUI.Label (new Rect (10, 10, 300, 20), "Use the WASD keys  to move");
+		GUI.Label (new Rect (10, 30, 300, 20), "Hold 'Shift' to run");
+		GUI.Label (new Rect (10, 50, 300, 20), "Press the keys 1-5 to test extra animations");
+	}
+}
