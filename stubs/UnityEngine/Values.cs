@@ -149,7 +149,11 @@ namespace UnityEngine
 
 	public static class SleepTimeout { public const int NeverSleep = -1; }
 
-	public static class Mathf { public const float Infinity = float.PositiveInfinity; }
+	public static class Mathf
+	{
+		public const float Infinity = float.PositiveInfinity;
+		public static float Clamp01(float value) { return Math.Max(0, Math.Min(1, value)); }
+	}
 
 	public static class Random
 	{
