@@ -69,6 +69,7 @@ PlayerPrefs.SetInt("CurrentHeadshots", headshotscore);
 int killscore = PlayerPrefs.GetInt("CurrentZombies");
 killscore++;
 PlayerPrefs.SetInt("CurrentZombies", killscore);
+ZombieSpwaner.count++;
 Spawnner.SendMessage("Spawn");
 // Untagging the body stops anything that looks objects up by tag from treating the corpse as a
 // live target.

@@ -43,11 +43,10 @@ public class StoryGUI : MonoBehaviour {
 	public Rect SecR5 = new Rect(0,0,0,0);
 	
 	void Start () {
-	
+		StartCoroutine(this.Swap());
 	}
 	
 	void Update () {
-		StartCoroutine(this.Swap());
 	}
 	
 	void OnGUI () {

@@ -5,6 +5,9 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("Tests")]
 
 namespace UnityEngine
 {
@@ -67,8 +70,9 @@ namespace UnityEngine
 			touches = Touches.ToArray();
 			Touches.Clear();
 
-			foreach (MonoBehaviour b in Behaviours())
-				if (Acts(b) && !b.started) { b.started = true; Call(b, "Start"); }
+			for (List<MonoBehaviour> due; (due = Behaviours().FindAll(b => Acts(b) && !b.started)).Count > 0; )
+				foreach (MonoBehaviour b in due)
+					if (Acts(b) && !b.started) { b.started = true; Call(b, "Start"); }
 			foreach (MonoBehaviour b in Behaviours())
 				if (Acts(b)) Call(b, "Update");
 			foreach (NavMeshAgent agent in Live().SelectMany(g => g.components).OfType<NavMeshAgent>().ToList())
