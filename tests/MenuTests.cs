@@ -1,6 +1,7 @@
 using UnityEngine;
 using Xunit;
 using static Levels;
+using static TestLevels;
 
 public class MenuTests
 {
@@ -22,21 +23,17 @@ public class MenuTests
 	public void SplashShowsBothImagesWithFadesThenLoadsMenu()
 	{
 		Host.Reset();
-		GameObject camera = Camera();
-		splash splash = camera.AddComponent<splash>();
-		splash.background = Tex("splash1");
-		splash.background2 = Tex("splash2");
-		camera.AddComponent<Fade>().fadeTexture = Tex("black");
+		Splash();
 		Host.Run(3.9f);
-		Assert.Equal(new[] { "texture splash1 (0, 0, 1280, 800)" }, Host.Drawn);
+		Assert.Equal(new[] { "texture background (0, 0, 1280, 800)" }, Host.Drawn);
 		Host.Run(1.1f);
-		Assert.True(Drew("texture splash1") && Drew("texture black (0, 0, 1280, 800) alpha 0.4"));
+		Assert.True(Drew("texture background ") && Drew("texture fadeTexture (0, 0, 1280, 800) alpha 0.4"));
 		Host.Run(1.5f);
-		Assert.True(Drew("texture splash2") && Drew("texture black"));
+		Assert.True(Drew("texture background2") && Drew("texture fadeTexture"));
 		Host.Run(2f);
-		Assert.Equal(new[] { "texture splash2 (0, 0, 1280, 800)" }, Host.Drawn);
+		Assert.Equal(new[] { "texture background2 (0, 0, 1280, 800)" }, Host.Drawn);
 		Host.Run(2f);
-		Assert.True(Drew("texture black"));
+		Assert.True(Drew("texture fadeTexture"));
 		Assert.Equal("", Application.loadedLevelName);
 		Host.Run(0.6f);
 		Assert.Equal("Menu", Application.loadedLevelName);
@@ -98,7 +95,6 @@ public class MenuTests
 	public void ArmoryButtonsSetTheirWeaponIndexAndWeaponManagerOutlivesALoad()
 	{
 		Host.Reset();
-		new GameObject("WeaponManager").AddComponent<WeaponManager>();
 		MenuGUI menu = Menu();
 		Host.Frame();
 		Tap(menu.ArmoryR);

@@ -2,6 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Levels;
+using static TestLevels;
 
 public class MissionTests
 {

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Xunit;
 using static Levels;
+using static TestLevels;
 
 public class ShopTests
 {
