@@ -47,7 +47,7 @@ public class ShopTests
 		GunManager guns = shop.gunManager.GetComponent<GunManager>();
 		Host.Frame();
 		Tap(shop.SniperR);
-		Assert.True(shop.gunManager.activeSelf);
+		Assert.True(shop.gunManager.activeInHierarchy);
 		Tap(shop.NextR);
 		Host.Frame();
 		GunLocked awp = guns.GunInUse[1].GetComponent<GunLocked>();
@@ -59,7 +59,7 @@ public class ShopTests
 		Assert.Contains("PlayOneShot buy", Host.Log);
 		Tap(awp.SelectR);
 		Assert.Equal(1, GunIndex.myGunIndex);
-		Assert.False(shop.gunManager.activeSelf);
+		Assert.False(shop.gunManager.activeInHierarchy);
 		Assert.True(shop.isMain && !shop.isStore);
 	}
 
@@ -76,13 +76,13 @@ public class ShopTests
 		Host.Frame();
 		Assert.False(guns[0].GetComponent<GunLocked>().locked);
 		Tap(shop.PrevR);
-		Assert.Equal(new[] { false, false, true }, System.Array.ConvertAll(guns, g => g.activeSelf));
+		Assert.Equal(new[] { false, false, true }, System.Array.ConvertAll(guns, g => g.activeInHierarchy));
 		Host.Frame();
 		Tap(guns[2].GetComponent<GunLocked>().SelectR);
 		Assert.True(guns[2].GetComponent<GunLocked>().locked);
 		Assert.Equal(200, PlayerPrefs.GetInt("Money"));
 		Tap(shop.NextR);
-		Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(guns, g => g.activeSelf));
+		Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(guns, g => g.activeInHierarchy));
 	}
 
 	[Fact]
@@ -102,7 +102,7 @@ public class ShopTests
 		Assert.Equal("Unlocked", PlayerPrefs.GetString("Army"));
 		Tap(army.SelectR);
 		Assert.Equal(1, PlayerPrefs.GetInt("PackID"));
-		Assert.False(shop.zombieManager.activeSelf);
+		Assert.False(shop.zombieManager.activeInHierarchy);
 		Assert.True(shop.isMain && !shop.isZombies);
 	}
 
@@ -118,6 +118,6 @@ public class ShopTests
 		Host.Frame();
 		Assert.False(packs[0].GetComponent<ZombiePack>().locked);
 		Tap(shop.PrevR);
-		Assert.Equal(new[] { false, false, true }, System.Array.ConvertAll(packs, g => g.activeSelf));
+		Assert.Equal(new[] { false, false, true }, System.Array.ConvertAll(packs, g => g.activeInHierarchy));
 	}
 }
