@@ -139,7 +139,7 @@ namespace UnityEngine
 			if (m != null && m.GetParameters().Length == 0) Invoke(b, m, new object[0]);
 		}
 
-		/// <summary>An exception is logged, as Unity does, and the frame goes on.</summary>
+		/// <summary>An exception, here or in a coroutine, is logged as Unity does, and the frame goes on.</summary>
 		static void Invoke(MonoBehaviour b, MethodInfo m, object[] args)
 		{
 			try
@@ -147,11 +147,13 @@ namespace UnityEngine
 				IEnumerator routine = m.Invoke(b, args) as IEnumerator;
 				if (routine != null) StartCoroutine(b, routine);
 			}
-			catch (TargetInvocationException e)
-			{
-				Note(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
-				Console.WriteLine(e.InnerException.StackTrace);
-			}
+			catch (TargetInvocationException e) { Fail(e.InnerException); }
+		}
+
+		static void Fail(Exception e)
+		{
+			Note(e.GetType().Name + ": " + e.Message);
+			Console.WriteLine(e.StackTrace);
 		}
 
 		internal static void Send(GameObject go, string name, bool hasValue, object value)
@@ -187,7 +189,8 @@ namespace UnityEngine
 		/// <summary>Runs the routine to its next yield; false once it has ended.</summary>
 		static bool Advance(Routine r)
 		{
-			if (!r.body.MoveNext()) return false;
+			try { if (!r.body.MoveNext()) return false; }
+			catch (Exception e) { Fail(e); return false; }
 			WaitForSeconds wait = r.body.Current as WaitForSeconds;
 			r.frame = frameCount;
 			r.until = time + (wait == null ? 0 : wait.seconds);
