@@ -1,7 +1,7 @@
 // The start: does Unity's part for this game and no more. It builds the splash level, and the menu
 // level when it loads, under the engine stand-in, then plays them from commands on standard input:
 //   click X Y      a click at a pixel of the 1280x800 screen, origin top left
-//   key Escape     the key held for one frame (Android's back button)
+//   key Escape     the key held for one frame, then let go (Android's back button)
 //   wait SECONDS   time passing
 // After each it prints what the screen drew; what is logged is printed as it happens.
 using System;
@@ -36,6 +36,7 @@ static class Program
 					Host.Keys.Add(key);
 					Host.Frame();
 					Host.Keys.Remove(key);
+					Host.Frame();
 					break;
 				case "wait":
 					Host.Run(Number(words[1]));

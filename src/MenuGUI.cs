@@ -109,7 +109,7 @@ public class MenuGUI : MonoBehaviour
 			}
 			// Android's Back button arrives as Escape. From the main menu it opens the pause
 			// panel.
-			if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+			if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
 			{
 				Camera.main.SendMessage("Click");
 				this.isMain = false;
@@ -153,7 +153,7 @@ public class MenuGUI : MonoBehaviour
 				this.isPlay = false;
 				Camera.main.SendMessage("Click");
 			}
-			if (Application.platform == RuntimePlatform.Android && Input.GetKey(KeyCode.Escape))
+			if (Application.platform == RuntimePlatform.Android && Input.GetKeyDown(KeyCode.Escape))
 			{
 				Camera.main.SendMessage("Click");
 				this.isMain = true;

@@ -143,6 +143,12 @@ public class MenuTests
 		Tap(menu.MoreR);
 		Tap(menu.balloonR);
 		Assert.Equal(2, Host.Log.FindAll(l => l.StartsWith("OpenURL https://")).Count);
+		Tap(menu.PlayR);
+		Host.Keys.Add(KeyCode.Escape);
+		Host.Run(0.1f);
+		Host.Keys.Clear();
+		Host.Frame();
+		Assert.True(menu.isMain && !menu.isPlay && !menu.showPause);
 		Host.Keys.Add(KeyCode.Escape);
 		Host.Frame();
 		Host.Keys.Clear();

@@ -17,7 +17,7 @@ namespace UnityEngine
 		public static readonly List<string> Drawn = new List<string>();
 		/// <summary>Every Debug.Log line and the stand-in's own notes.</summary>
 		public static readonly List<string> Log = new List<string>();
-		/// <summary>The keys held down.</summary>
+		/// <summary>The keys held down; a key added since the last frame is pressed (Input.GetKeyDown) in the next.</summary>
 		public static readonly HashSet<KeyCode> Keys = new HashSet<KeyCode>();
 		/// <summary>The touches of the next frame.</summary>
 		public static readonly List<Touch> Touches = new List<Touch>();
@@ -33,6 +33,7 @@ namespace UnityEngine
 		internal static Vector2? click;
 		internal static bool clickUsed, released;
 		internal static Touch[] touches = new Touch[0];
+		internal static HashSet<KeyCode> pressed = new HashSet<KeyCode>(), held = new HashSet<KeyCode>();
 		static Vector2? pendingClick;
 		static int frameCount;
 		static readonly List<KeyValuePair<Object, double>> doomed = new List<KeyValuePair<Object, double>>();
@@ -41,7 +42,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			objects.Clear(); levels.Clear(); doomed.Clear(); PlayerPrefs.prefs.Clear();
-			Drawn.Clear(); Log.Clear(); Keys.Clear(); Touches.Clear();
+			Drawn.Clear(); Log.Clear(); Keys.Clear(); Touches.Clear(); pressed.Clear(); held.Clear();
 			LevelLoaded = null; pendingLevel = null; pendingClick = null; click = null; released = false;
 			time = 0; frameCount = 0; Time.timeScale = 1; Time.deltaTime = 0; touches = new Touch[0];
 			Application.loadedLevel = 0; Application.loadedLevelName = ""; Application.platform = RuntimePlatform.LinuxPlayer;
@@ -68,6 +69,8 @@ namespace UnityEngine
 			pendingClick = null;
 			if (click != null) Input.mousePosition = new Vector3(click.Value.x, Screen.height - click.Value.y, 0);
 			touches = Touches.ToArray();
+			pressed = new HashSet<KeyCode>(Keys.Except(held));
+			held = new HashSet<KeyCode>(Keys);
 			Touches.Clear();
 
 			for (List<MonoBehaviour> due; (due = Behaviours().FindAll(b => Acts(b) && !b.started)).Count > 0; )

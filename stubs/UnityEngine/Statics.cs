@@ -37,6 +37,7 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static bool GetKey(KeyCode key) { return Host.Keys.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return Host.pressed.Contains(key); }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && Host.click != null; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && Host.released; }
 		public static Vector3 mousePosition { get; internal set; }
