@@ -60,7 +60,7 @@ if ((Msp.MSPControl.PauseStatus == yes)) {
 }
 // The Android back key pauses directly, freezing time and disabling MSPFps_JS the same way the
 // pause branch in OnGUI does.
-if (((Application.platform == RuntimePlatform.Android) && Input.GetKey(KeyCode.Escape))) {
+if (((Application.platform == RuntimePlatform.Android) && Input.GetKeyDown(KeyCode.Escape))) {
 	gameObject.SendMessage("Click");
 	showPause = true;
 	Time.timeScale = 0;

@@ -13,6 +13,7 @@ public class smithDamage : MonoBehaviour
 	public GameObject Player;
 	public Rigidbody deadReplacement;
 	public GameObject GOPos;
+	bool replaced;
 
 	public void Start (){
 		Player = GameObject.FindWithTag ("Player").gameObject;
@@ -22,7 +23,7 @@ public class smithDamage : MonoBehaviour
 		Health = hitPoints - 100;
 	}
 	public void Hit (float damage){
-		if (hitPoints <= 0)
+		if (hitPoints <= 0 || replaced)
 			return;
 		hitPoints -= damage;
 		// Replacement happens at 100 or below, so with the default 100 the first hit replaces.
@@ -36,6 +37,7 @@ public class smithDamage : MonoBehaviour
 		GUI.Label (r1, "DR SMITH HP: " + Health, mySkin.customStyles [0]);
 	}
 	public void Replace (){
+		replaced = true;
 		if (deadReplacement) {
 			Rigidbody dead = (Rigidbody)Instantiate (deadReplacement, GOPos.transform.position, GOPos.transform.rotation);
 		}
