@@ -137,5 +137,4 @@ if (showPause) {
 	}
 }
 	}
-    public virtual void Main () {}
 }

@@ -15,5 +15,4 @@ public class GunIndex : MonoBehaviour {
 	public virtual void Update () {
 	}
 	
-    public virtual void Main () {}
 }

@@ -95,5 +95,4 @@ if (((show == false) && GUI.Button(SelectR, @"", SelectStyle))) {
 	}
 }
 	}
-    public virtual void Main () {}
 }

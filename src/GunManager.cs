@@ -43,5 +43,4 @@ else {
 }
 GunInUse[GunToSelect].SetActive(true);
 	}
-    public virtual void Main () {}
 }

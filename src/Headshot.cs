@@ -93,5 +93,4 @@ show = true;
 yield return new WaitForSeconds(1.5f);
 show = false;
 	}
-    public virtual void Main () {}
 }

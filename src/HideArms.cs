@@ -27,5 +27,4 @@ hands1.renderer.enabled = false;
 hands2.renderer.enabled = false;
 Gun.renderer.enabled = false;
 	}
-    public virtual void Main () {}
 }

@@ -19,5 +19,4 @@ if ((other.collider.tag == "Player")) {
 	Destroy(gameObject);
 }
 	}
-    public virtual void Main () {}
 }

@@ -38,5 +38,4 @@ float ry = (Screen.height / native_height);
 GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
 GUI.Label(r1, ("LAB DOOR HP: " + Health), mySkin.customStyles[0]);
 	}
-    public virtual void Main () {}
 }

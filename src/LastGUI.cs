@@ -39,5 +39,4 @@ if (GUI.Button(MenuR, @"", MenuStyle)) {
 	Application.LoadLevel("Menu");
 }
 	}
-    public virtual void Main () {}
 }
