@@ -23,18 +23,18 @@ public class MenuGUI : MonoBehaviour
 		this.r3 = new Rect(0, 0, 1600, 900);
 		this.r4 = new Rect(0, 0, 1600, 900);
 		this.r5 = new Rect(0, 0, 1600, 900);
-		this.PlayR = new Rect((float)Screen.width, (float)Screen.height, 297, 96);
-		this.MoreR = new Rect((float)Screen.width, (float)Screen.height, 297, 96);
-		this.ArmoryR = new Rect((float)Screen.width, (float)Screen.height, 297, 96);
-		this.SurvivalR = new Rect((float)Screen.width, (float)Screen.height, 297, 96);
-		this.LockedR = new Rect((float)Screen.width, (float)Screen.height, 297, 96);
-		this.Locked2R = new Rect((float)Screen.width, (float)Screen.height, 297, 96);
+		this.PlayR = new Rect(Screen.width, Screen.height, 297, 96);
+		this.MoreR = new Rect(Screen.width, Screen.height, 297, 96);
+		this.ArmoryR = new Rect(Screen.width, Screen.height, 297, 96);
+		this.SurvivalR = new Rect(Screen.width, Screen.height, 297, 96);
+		this.LockedR = new Rect(Screen.width, Screen.height, 297, 96);
+		this.Locked2R = new Rect(Screen.width, Screen.height, 297, 96);
 		this.LabelR = new Rect(511, 180, 50, 50);
 		this.Label2R = new Rect(511, 180, 50, 50);
 		this.LoadingR = new Rect(511, 180, 50, 50);
 		this.isMain = true;
-		this.ResumeR = new Rect((float)Screen.width, (float)Screen.height, 297, 96);
-		this.QuitR = new Rect((float)Screen.width, (float)Screen.height, 297, 96);
+		this.ResumeR = new Rect(Screen.width, Screen.height, 297, 96);
+		this.QuitR = new Rect(Screen.width, Screen.height, 297, 96);
 		this.br1 = new Rect(0, 31.0f, this.native_width, 776);
 		this.AKSr = new Rect(0, 0, 0, 0);
 		this.G3r = new Rect(0, 0, 0, 0);
@@ -73,8 +73,8 @@ public class MenuGUI : MonoBehaviour
 		// All rects are laid out for a 1280x800 design and scaled per axis. On 1920x1200 both
 		// factors are 1.5, so a 297x96 button becomes 445.5x144 pixels. Other aspect ratios
 		// stretch unevenly.
-		float sx = (float)Screen.width / this.native_width;
-		float sy = (float)Screen.height / this.native_height;
+		float sx = Screen.width / this.native_width;
+		float sy = Screen.height / this.native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(sx, sy, 1f));
 		if (this.isMain)
 		{

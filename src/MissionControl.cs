@@ -29,8 +29,8 @@ public class MissionControl : MonoBehaviour
 
 	public void OnGUI()
 	{
-		float sx = (float)Screen.width / this.native_width;
-		float sy = (float)Screen.height / this.native_height;
+		float sx = Screen.width / this.native_width;
+		float sy = Screen.height / this.native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(sx, sy, 1f));
 		// The key icon appears as soon as KeyGot is set anywhere.
 		if (MissionControl.KeyGot)
