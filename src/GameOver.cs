@@ -52,10 +52,9 @@ AdMobManagerFullScreen = GameObject.Find("FullScreenAd");
 	/// scripts last saved.
 	/// </summary>
 	public virtual void Update () {
-bool yes = true;
 Kills = PlayerPrefs.GetInt("CurrentZombies");
 headshots = PlayerPrefs.GetInt("CurrentHeadshots");
-if ((Msp.MSPControl.PauseStatus == yes)) {
+if (Msp.MSPControl.PauseStatus) {
 	showPause = true;
 }
 // The Android back key pauses directly, freezing time and disabling MSPFps_JS the same way the

@@ -14,12 +14,11 @@ public class InputManagerJS : MonoBehaviour {
 	private Transform button;
 	
 	public virtual void Update () {
-InputManagerJS self = this;
 if (useTouch) {
-	self.GetTouches();
+	GetTouches();
 }
 else {
-	self.GetClicks();
+	GetClicks();
 }
 	}
 	

@@ -27,10 +27,8 @@ public class MissionComplete : MonoBehaviour
 	/// </summary>
 	public IEnumerator OnTriggerEnter(Collider other)
 	{
-		bool b = other.collider.tag == "Player";
-		bool hasKey = b ? MissionControl.KeyGot : false;
-		bool criteria = b ? hasKey == true : false;
-		if (criteria)
+		bool isPlayer = other.collider.tag == "Player";
+		if (isPlayer && MissionControl.KeyGot)
 		{
 			this.complete = true;
 			yield return new WaitForSeconds(1f);
@@ -43,7 +41,7 @@ public class MissionComplete : MonoBehaviour
 		}
 		else
 		{
-			if (b ? hasKey == false : false)
+			if (isPlayer && !MissionControl.KeyGot)
 			{
 				// A player without the key sees the prompt until leaving the trigger.
 				this.show = true;

@@ -6,9 +6,8 @@ public class PauseJS : MonoBehaviour
 {
 	public void OnGUI()
 	{
-		bool b = this.Msp.MSPControl.PauseStatus == true;
 		// Uses raw screen pixels with no scaling. On 1280x800 the button is 768x80 at (256, 360).
-		if (b ? GUI.Button(new Rect(Screen.width / 5, Screen.height / 2 - Screen.height / 20, Screen.width / 5 * 3, Screen.height / 10), "Menu") : false)
+		if (this.Msp.MSPControl.PauseStatus && GUI.Button(new Rect(Screen.width / 5, Screen.height / 2 - Screen.height / 20, Screen.width / 5 * 3, Screen.height / 10), "Menu"))
 		{
 			if (this.Msp.MSPControl.Gyro != null)
 			{

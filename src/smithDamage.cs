@@ -39,7 +39,7 @@ public class smithDamage : MonoBehaviour
 	public void Replace (){
 		replaced = true;
 		if (deadReplacement) {
-			Rigidbody dead = (Rigidbody)Instantiate (deadReplacement, GOPos.transform.position, GOPos.transform.rotation);
+			Instantiate (deadReplacement, GOPos.transform.position, GOPos.transform.rotation);
 		}
 		// GOPos is destroyed even when no dead replacement is assigned.
 		Destroy (GOPos);
