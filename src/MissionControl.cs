@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class MissionControl : MonoBehaviour
 {
-	static MissionControl()
-	{
-	}
-
 	public MissionControl()
 	{
 		this.r1 = new Rect(0, 0, 0, 0);
