@@ -64,7 +64,7 @@ else {
 float rx = (Screen.width / native_width);
 float ry = (Screen.height / native_height);
 GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx, ry, 1));
-GUI.DrawTexture(new Rect(0, 0, 1280, 800), background, ScaleMode.ScaleAndCrop, true, 0);
+GUI.DrawTexture(new Rect(0, 0, native_width, native_height), background, ScaleMode.ScaleAndCrop, true, 0);
 GUI.DrawTexture(PicR, Pic, ScaleMode.ScaleAndCrop, true, 0);
 GUI.Label(discR, Dics, mySkin.customStyles[3]);
 if ((show == true)) {

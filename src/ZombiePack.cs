@@ -57,7 +57,7 @@ public class ZombiePack : MonoBehaviour
 		float scale_x = Screen.width / native_width;
 		float scale_y = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (scale_x, scale_y, 1));
-		GUI.DrawTexture (new Rect (0, 0, 1280, 800), background, ScaleMode.ScaleToFit);
+		GUI.DrawTexture (new Rect (0, 0, native_width, native_height), background, ScaleMode.ScaleToFit);
 		GUI.DrawTexture (PicR, Pic, ScaleMode.ScaleToFit);
 		GUI.Label (discR, Dics, mySkin.customStyles [3]);
 		if (show) {
